@@ -30,8 +30,7 @@ public class StartScene : MonoBehaviour
 
 		if (Input.GetKeyDown ("escape")) {
 
-			// The back key opens the exit panel; its first button only sets exit again, so the
-			// panel stays open, and the second closes it.
+			// The back key opens the exit panel; its first button quits, and the second closes it.
 			exit=true;
 
 				
@@ -70,7 +69,7 @@ public class StartScene : MonoBehaviour
 
 
 			if (GUI.Button (new Rect (Screen.width*0.18f, Screen.height * 0.25f, Screen.width * 0.25f, Screen.height * 0.1f), string.Empty, skin.customStyles [23])) {
-				exit=true;
+				Application.Quit();
 
 			}
 

@@ -1,0 +1,56 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+// The engine and the game's statics are process-wide, as in Unity: one test at a time.
+[assembly: CollectionBehavior (DisableTestParallelization = true)]
+
+/// <summary>Plays the host as a player would: commands in, transcript out.</summary>
+static class Player
+{
+	static StringWriter output;
+
+	/// <summary>A fresh start of the host (empty prefs but those given, scene 0), then the script.</summary>
+	public static string Play (string script, params string[] savedPrefs)
+	{
+		Console.SetError (TextWriter.Null);
+		output = new StringWriter ();
+		Console.SetOut (output);
+		Host.Start ();
+		foreach (string key in savedPrefs)
+		{
+			PlayerPrefs.SetInt (key, 1);
+		}
+		return More (script);
+	}
+
+	/// <summary>More commands in the same run; the transcript of these alone.</summary>
+	public static string More (string script)
+	{
+		int from = output.GetStringBuilder ().Length;
+		foreach (string line in script.Split ('\n'))
+		{
+			if (!Engine.quit)
+			{
+				Host.Do (line);
+			}
+		}
+		string transcript = output.ToString ().Substring (from);
+		Assert.DoesNotContain ("error:", transcript);
+		return transcript;
+	}
+
+	public static GameObject Object (string name)
+	{
+		return Engine.objects.Find (o => o.name == name);
+	}
+
+	public const string ToModes = "click 1\nframes\n";
+	public const string ToMenu = ToModes + "key escape\nframes\nframes\n";
+	/// <summary>From the title through the mode button to the flag picker's Play.</summary>
+	public static string ToRound (string modeButton)
+	{
+		return ToModes + "press " + modeButton + "\nclick 83\nframes\n";
+	}
+}
