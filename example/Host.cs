@@ -39,7 +39,7 @@ public static class Host
 		{
 			return;
 		}
-		int takes = new[] { "frames", "show", "prefs" }.Contains (words [0]) ? 1 : 2;
+		int takes = new[] { "frames", "tap", "show", "prefs" }.Contains (words [0]) ? 1 : 2;
 		int times = 1;
 		if (words.Length > takes && !int.TryParse (words [words.Length - 1], out times))
 		{
@@ -62,6 +62,10 @@ public static class Host
 		case "key":
 			Next (Engine.escape);
 			Engine.escape = arg == "escape";
+			break;
+		case "tap":
+			Next (Engine.mouse0);
+			Engine.mouse0 = true;
 			break;
 		case "click":
 			Next (Engine.click != null);

@@ -67,9 +67,12 @@ public static class Scenes
 	{
 		GameObject ball = new GameObject ("ball");
 		ball.AddComponent<Collider> ();
-		ball.AddComponent<Shoot> ();
+		ball.AddComponent<Rigidbody> ();
+		Shoot shoot = ball.AddComponent<Shoot> ();
 		Add<MyShootCalculator> ("shotline");
 		MyNewFootbalScript goal = Add<MyNewFootbalScript> ("goal");
+		goal.transform.position = new Vector3 (0, 0, 11);
+		shoot.goal = goal.transform;
 		goal.ad = goal.gameObject.AddComponent<AudioSource> ();
 		goal.clip_one = Clip ("crowd_goal");
 		Score10 score10 = Add<Score10> ("Score10");

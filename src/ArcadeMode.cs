@@ -43,9 +43,10 @@ public class ArcadeMode : MonoBehaviour
 			letdo = true;
 		}
 
-		// Static fields keep their values across scene loads, so the round state is reset here on
-		// every load. yourscore is not reset here, only by the retry and restart buttons.
+		// Static fields keep their values across scene loads, so the round state, the score
+		// included, is reset here on every load.
 		Shoot.playerchances = 10;
+		yourscore = 0;
 		MyGoalKeeprLevel.missionSuccess = false;
 		Shoot.goolscored = 0;
 		isEnd = false;
@@ -113,9 +114,6 @@ public class ArcadeMode : MonoBehaviour
 			DemoShoot.iswall = true;
 		}
 
-		if (isEnd && m < 1) {
-			m++;
-		}
 		
 
 	}

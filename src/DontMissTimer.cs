@@ -83,14 +83,6 @@ public class DontMissTimer : MonoBehaviour
         {
             DemoShoot.iswall = true;
         }
-
-        if (GameEnd)
-        {
-            if (m < 1)
-            {
-                m++;
-            }
-        }
     }
 
     void OnGUI()
@@ -118,8 +110,7 @@ public class DontMissTimer : MonoBehaviour
                     PlayerPrefs.SetInt("highDont", yourscore);
                 }
                 GUI.Box(new Rect(0, 0, Screen.width, Screen.height), string.Empty, skin.customStyles[4]);
-                // Update can already have raised m past 1 on the frame GameEnd was set, in which
-                // case this advert call is skipped.
+                // m lets the level-complete advert show once per round.
                 if (m < 1)
                 {
                     AdsManager.Instance.ShowLevelComplete();

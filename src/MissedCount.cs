@@ -6,7 +6,7 @@ public class MissedCount : MonoBehaviour
     public static AudioSource ss;
     void Start()
     {
-
+        ss = GetComponent<AudioSource>();
     }
 
     // Update is called once per frame
@@ -20,15 +20,15 @@ public class MissedCount : MonoBehaviour
     }
 
     /// <summary>
-    /// The miss sound plays on every trigger entry, whatever Shoot.isgoal holds.
+    /// The miss sound plays on every trigger entry, whatever Shoot.isgoal holds; a shot with no
+    /// goal ends the don't-miss round.
     /// </summary>
     void OnTriggerEnter(Collider other)
     {
         if (!Shoot.isgoal)
         {
+            DontMissTimer.GameEnd = true;
         }
-        // ss is static and never set in this class, so something else must assign it before any
-        // trigger fires.
         ss.PlayOneShot(clip_two);
     }
 }

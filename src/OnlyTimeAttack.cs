@@ -7,8 +7,7 @@ using UnityEngine;
 public class OnlyTimeAttack : MonoBehaviour
 {
 	/// <summary>
-	/// Static, so it outlives a scene reload; the retry buttons zero it before reloading, while the
-	/// menu buttons leave it as it is.
+	/// Static, so it outlives a scene reload; Start and the retry buttons zero it.
 	/// </summary>
 	public static int yourscore = 0;
 	
@@ -38,6 +37,7 @@ public class OnlyTimeAttack : MonoBehaviour
 
 		Shoot.goolscored=0;
 		MyShootCalculator.shootcount=0;
+		yourscore=0;
 		// time is the whole-second value shown on screen; 60.0 gives 60, and 59.4 after a frame
 		// truncates to 59.
 		time=(int)timeLeft;
@@ -104,16 +104,6 @@ public class OnlyTimeAttack : MonoBehaviour
 			DemoShoot.iswall=true;
 		}
 
-		if (GameEnd && m<1)
-		{
-			
-
-
-			
-				m++;
-			
-			
-		}
 
 	}
 
@@ -146,8 +136,7 @@ public class OnlyTimeAttack : MonoBehaviour
 			GUI.Box (new Rect (0, 0, Screen.width, Screen.height), string.Empty, skin.customStyles [4]);
 
 
-			// m is also raised in Update at game end, so this ad may already be skipped when OnGUI
-			// first sees GameEnd; which comes first decides whether it shows.
+			// m lets the level-complete ad show once per round.
 			if(m<1)
 			{
 				AdsManager.Instance.ShowLevelComplete();

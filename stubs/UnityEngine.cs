@@ -171,6 +171,23 @@ namespace UnityEngine
 			return (float)Math.Sqrt ((a.x - b.x) * (a.x - b.x) + (a.y - b.y) * (a.y - b.y) + (a.z - b.z) * (a.z - b.z));
 		}
 
+		public static readonly Vector3 zero = new Vector3 (0, 0, 0);
+
+		public Vector3 normalized
+		{
+			get { float d = Distance (this, zero); return d == 0 ? zero : this * (1 / d); }
+		}
+
+		public static Vector3 operator - (Vector3 a, Vector3 b)
+		{
+			return new Vector3 (a.x - b.x, a.y - b.y, a.z - b.z);
+		}
+
+		public static Vector3 operator * (Vector3 a, float d)
+		{
+			return new Vector3 (a.x * d, a.y * d, a.z * d);
+		}
+
 		public static Vector3 MoveTowards (Vector3 current, Vector3 target, float maxDistanceDelta)
 		{
 			float d = Distance (current, target);
@@ -251,6 +268,11 @@ namespace UnityEngine
 		public static bool GetKeyDown (string name)
 		{
 			return name == "escape" && Engine.escape;
+		}
+
+		public static bool GetMouseButtonDown (int button)
+		{
+			return button == 0 && Engine.mouse0;
 		}
 	}
 
@@ -378,6 +400,17 @@ namespace UnityEngine
 				return null;
 			}
 			return new AudioClip { name = Path.GetFileName (path) };
+		}
+	}
+
+	/// <summary>No physics: a force becomes velocity at once, and the velocity is kept.</summary>
+	public class Rigidbody : Component
+	{
+		public Vector3 velocity;
+
+		public void AddForce (Vector3 force)
+		{
+			velocity = new Vector3 (velocity.x + force.x, velocity.y + force.y, velocity.z + force.z);
 		}
 	}
 

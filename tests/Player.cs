@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -44,6 +45,19 @@ static class Player
 	public static GameObject Object (string name)
 	{
 		return Engine.objects.Find (o => o.name == name);
+	}
+
+	public const string Miss = "tap\nframes\ntrigger MyShootCalculator\ntrigger MissedCount\nframes 20\n";
+
+	/// <summary>A shot through the shot line and the goal into the zone; the shot is over after it.</summary>
+	public static string Goal (string zone)
+	{
+		return "tap\nframes\ntrigger MyShootCalculator\ntrigger MyNewFootbalScript\ntrigger " + zone + "\nframes 20\n";
+	}
+
+	public static int Count (string transcript, string line)
+	{
+		return transcript.Split ('\n').Count (l => l == line);
 	}
 
 	public const string ToModes = "click 1\nframes\n";
