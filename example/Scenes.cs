@@ -90,6 +90,7 @@ public static class Scenes
 		if (scene == "1.Shoot")
 		{
 			TimeAttackMode challenge = Add<TimeAttackMode> ("TimeAttackMode");
+			challenge.skin = skin;
 			challenge.gameObject.AddComponent<GameBackMenu> ();
 			challenge.gameObject.AddComponent<GoolKeeperLevelResistence> ().skin = skin;
 		}
@@ -108,7 +109,7 @@ public static class Scenes
 		MyGoalKeeprLevel level = Add<MyGoalKeeprLevel> ("MyGoalKeeprLevel");
 		level.skin = skin;
 		level.s2 = Inactive ("levelup");
-		Add<DemoShoot> ("DemoShoot");
+		Add<DemoShoot> ("DemoShoot").wall = Inactive ("wall");
 		GameObject overlay = new GameObject ("overlay");
 		overlay.tag = "p1";
 		overlay.AddComponent<Button> ().onClick.Add (overlay.AddComponent<DisableObject> ().m_disable);

@@ -37,9 +37,10 @@ public class GoolKeeperLevelResistence : MonoBehaviour
     {
         GUI.Box(new Rect(0, 0, Screen.width, Screen.height), string.Empty, skin.customStyles[4]);
         GUI.Box(new Rect(Screen.width * .13f, Screen.height * .16f, Screen.width * .75f, Screen.height * .8f), string.Empty, skin.customStyles[85]);
-        // The button is drawn but has no action when pressed.
+        // The button closes the panel.
         if (GUI.Button(new Rect(Screen.width * .75f, Screen.height * .81f, Screen.width * .12f, Screen.height * .12f), string.Empty, skin.customStyles[83]))
         {
+            enabled = false;
         }
         GUI.Label(new Rect(Screen.width * .35f, Screen.height * .28f, Screen.width * .55f, Screen.height * .5f), s1, skin.customStyles[86]);
     }

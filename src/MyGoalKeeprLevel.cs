@@ -8,6 +8,7 @@ public class MyGoalKeeprLevel : MonoBehaviour
 	public GUISkin skin;
   public static bool countr = false,missionSuccess;
     public float timeLeft = 5f;
+    float countFrom;
     int count;
 	public static int temp1,temp2 = 0;
 	public GameObject s2;
@@ -20,6 +21,7 @@ public class MyGoalKeeprLevel : MonoBehaviour
     {
         AdsManager.Instance.ShowBannerAtTop();
         time = (int)timeLeft;
+        countFrom = timeLeft;
         // In this chain only the first test can ever pass, because any score above 5000 is also
         // above 3000, so temp2 is 1 or stays as it was.
         if (SceneManager.GetActiveScene().name == "1.Shoot")
@@ -101,8 +103,8 @@ public class MyGoalKeeprLevel : MonoBehaviour
             // every level-up appear once per round.
             if (PlayerPrefs.GetInt("g1") != 1)
             {
-                // CountDown and ShowLevelUp share one timer, so only the first level-up gets the
-                // full timeLeft; later ones are saved straight away.
+                // CountDown and ShowLevelUp share one timer, restarted each time a flag is saved,
+                // so every level-up gets the full timeLeft.
                 CountDown();
                 temp2 = 0;
                 ShowLevelUp("g1");
@@ -212,7 +214,8 @@ public class MyGoalKeeprLevel : MonoBehaviour
     }
     void CountDown()
     {
-        // time is the whole-second part of timeLeft, so 5 seconds counts down to 0 and then stops.
+        // time is the whole-second part of timeLeft, so 5 seconds counts down to 0 and then stops
+        // until ShowLevelUp restarts it.
         if (time > 0)
         {
             timeLeft -= Time.deltaTime;
@@ -220,8 +223,8 @@ public class MyGoalKeeprLevel : MonoBehaviour
         }
     }
     /// <summary>
-    /// Keeps the banner up until the timer runs out, then saves the flag and hides it; temp2 caps
-    /// this at one save until it is reset.
+    /// Keeps the banner up until the timer runs out, then saves the flag, hides it and restarts
+    /// the timer for the next level; temp2 caps this at one save until it is reset.
     /// </summary>
     void ShowLevelUp(string key)
     {
@@ -234,6 +237,8 @@ public class MyGoalKeeprLevel : MonoBehaviour
             PlayerPrefs.SetInt(key, 1);
             s2.SetActive(false);
             temp2++;
+            timeLeft = countFrom;
+            time = (int)timeLeft;
         }
     }
     void OnGUI()
