@@ -23,6 +23,9 @@ public class AutoTypeText : MonoBehaviour
 
 	public void Start()
 	{
+		//OnEnable runs first, and has already set the word and begun typing it
+		if (word != null)
+			return;
 
 		//set the word to the attached text
 		word = GetComponent<Text>().text;
@@ -45,8 +48,9 @@ public class AutoTypeText : MonoBehaviour
 	
 	public void OnEnable()
 	{
-		//set the word to the attached text
-		word = GetComponent<Text>().text;
+		//set the word to the attached text the first time; OnDisable has cleared it since
+		if (word == null)
+			word = GetComponent<Text>().text;
 		//now clear that text to create a typing effect
 		GetComponent<Text>().text = string.Empty;
 

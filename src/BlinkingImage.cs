@@ -22,8 +22,8 @@ public class BlinkingImage : MonoBehaviour
 
 	IEnumerator Blink ()
 	{
-		// Only an alpha of exactly 0 or 1 matches a case, so the image must start fully visible or
-		// fully clear. Each match flips it and waits 0.5 s.
+		// An alpha of exactly 0 turns visible and any other alpha turns clear. Each flip waits
+		// 0.5 s.
 		while (true)
 		{
 			//this switch for fading text
@@ -37,6 +37,7 @@ public class BlinkingImage : MonoBehaviour
 
 			//makes it invisible
 			case "1" :
+			default :
 				image.color = new Color (image.color.r, image.color.g, image.color.b, 0);
 				yield return new WaitForSeconds (0.5f);
 				break;

@@ -20,15 +20,14 @@ public class MissedCount : MonoBehaviour
     }
 
     /// <summary>
-    /// The miss sound plays on every trigger entry, whatever Shoot.isgoal holds; a shot with no
-    /// goal ends the don't-miss round.
+    /// A shot with no goal plays the miss sound and ends the don't-miss round.
     /// </summary>
     void OnTriggerEnter(Collider other)
     {
         if (!Shoot.isgoal)
         {
             DontMissTimer.GameEnd = true;
+            ss.PlayOneShot(clip_two);
         }
-        ss.PlayOneShot(clip_two);
     }
 }

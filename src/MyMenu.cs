@@ -92,7 +92,7 @@ public class MyMenu : MonoBehaviour
             s1 = GameObject.FindGameObjectWithTag("offf");
         
         // The static i makes sound reset to on only the first time this menu loads; it survives
-        // later loads of the menu.
+        // later loads of the menu, which show the icon of the saved state.
         if (i == 1)
         {
 			s1.SetActive(false);
@@ -102,6 +102,11 @@ public class MyMenu : MonoBehaviour
 			PlayerPrefs.SetInt("SoundOff",0);
             AudioListener.pause = false;
             i = 2;
+        }
+        else
+        {
+            s1.SetActive(PlayerPrefs.GetInt("SoundOff") == 1);
+            s2.SetActive(PlayerPrefs.GetInt("SoundOn") == 1);
         }
 
     }

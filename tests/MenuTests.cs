@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -101,6 +102,13 @@ public class MenuTests
 		Assert.Equal ("Tap to", text.text);
 		More ("frames 20");
 		Assert.Equal ("Tap to shoot", text.text);
+		Object ("overlay").SetActive (false);
+		Object ("overlay").SetActive (true);
+		More ("frames 30");
+		Assert.Equal ("Tap to shoot", text.text);
+		image.color = new Color (1, 1, 1, 0.5f);
+		Assert.True (Task.Run (() => More ("frames 6")).Wait (5000), "blinking hangs on a half alpha");
+		Assert.Equal (0, image.color.a);
 	}
 
 	[Fact]

@@ -12,13 +12,14 @@ static class Player
 {
 	static StringWriter output;
 
-	/// <summary>A fresh start of the host (empty prefs but those given, scene 0), then the script.</summary>
+	/// <summary>A fresh start of the host (empty prefs but those given, menu not yet visited, scene 0), then the script.</summary>
 	public static string Play (string script, params string[] savedPrefs)
 	{
 		Console.SetError (TextWriter.Null);
 		output = new StringWriter ();
 		Console.SetOut (output);
 		Host.Start ();
+		MyMenu.i = 1;
 		foreach (string key in savedPrefs)
 		{
 			PlayerPrefs.SetInt (key, 1);
