@@ -79,20 +79,11 @@ public class ArcadeMode : MonoBehaviour
 
 		if (isEnd) {
 
-			int temphigh = PlayerPrefs.GetInt ("high");
-
 			// This runs every frame once the round ends. After the first write the stored high
 			// equals yourscore, so nothing more changes.
-			if (yourscore > temphigh) 
+			if (yourscore > PlayerPrefs.GetInt ("high")) 
 			{
-				int tempcount1 = 0;
-
-				if (tempcount1 < 1) 
-				{
-					PlayerPrefs.SetInt ("high", yourscore);
-					tempcount1++;
-				}
-
+				PlayerPrefs.SetInt ("high", yourscore);
 			} 
 
 			else 
@@ -102,8 +93,8 @@ public class ArcadeMode : MonoBehaviour
 
 			// Accuracy is computed once per round. For example, 7 goals from 10 shots gives "70%".
 			if (count < 1) {
-				pers = ((float)Shoot.goolscored) / (float)MyShootCalculator.shootcount * 100;
-				ss = (int)(pers) + "%";
+				pers = (float)Shoot.goolscored / MyShootCalculator.shootcount * 100;
+				ss = (int)pers + "%";
 				count++;
 			}
 

@@ -67,9 +67,9 @@ public class DontMissTimer : MonoBehaviour
         {
             if (count < 1)
             {
-                // Both counts are cast to float before dividing, so 7 goals from 10 shots gives
+                // The goals are cast to float before dividing, so 7 goals from 10 shots gives
                 // 0.7, shown as "70%"; integer division would give 0.
-                pers = (float)Shoot.goolscored / (float)MyShootCalculator.shootcount;
+                pers = (float)Shoot.goolscored / MyShootCalculator.shootcount;
                 pers *= 100;
                 // The cast truncates, so 2 goals from 3 shots shows "66%"; with zero shots the
                 // division gives NaN rather than an exception.

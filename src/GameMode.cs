@@ -56,8 +56,6 @@ public class GameMode : MonoBehaviour
     }
     void Start()
     {
-        int targetscore = PlayerPrefs.GetInt("TargetScore");
-        int level = PlayerPrefs.GetInt("Level");
     }
     #region unity editor execution
     public void Chanellenge()

@@ -91,9 +91,9 @@ public class OnlyTimeAttack : MonoBehaviour
 		// of dividing by zero. Example: 7 goals in 10 shots gives 70%.
 		if (GameEnd && count < 1)
 		{
-			pers=MyShootCalculator.shootcount > 0 ? (float)Shoot.goolscored/(float)MyShootCalculator.shootcount*100 : 0f;
+			pers=MyShootCalculator.shootcount > 0 ? (float)Shoot.goolscored/MyShootCalculator.shootcount*100 : 0f;
 
-			ss=string.Format("{0}%",((int)pers));
+			ss=string.Format("{0}%",(int)pers);
 
 			count++;
 		}
