@@ -16,7 +16,7 @@ public class ArcadeMode : MonoBehaviour
 
 	public static bool letdo = true;
 
-	private GameObject s1;
+	private GameObject overlay;
 	void Start ()
 	{
 		PlayerPrefs.SetInt ("s1", 0);
@@ -32,8 +32,8 @@ public class ArcadeMode : MonoBehaviour
 		if (PlayerPrefs.GetInt ("s1") == 1) 
 		{
 			print (PlayerPrefs.GetInt ("incindition"));
-			s1 = GameObject.FindGameObjectWithTag ("p1");
-			s1.SetActive (false);
+			overlay = GameObject.FindGameObjectWithTag ("p1");
+			overlay.SetActive (false);
 			letdo = false;
 		} 
 

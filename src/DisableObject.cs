@@ -2,9 +2,9 @@ using UnityEngine;
 
 public class DisableObject : MonoBehaviour {
 
-	private GameObject s1;
+	private GameObject overlay;
 	void Start () {
-		s1 = GameObject.FindGameObjectWithTag ("p1");
+		overlay = GameObject.FindGameObjectWithTag ("p1");
 	}
 	
 
@@ -45,8 +45,8 @@ public class DisableObject : MonoBehaviour {
 		{
 		}
 
-		// s1 is looked up in Start, so this must not be called before Start has run.
-		s1.SetActive (false);
+		// overlay is looked up in Start, so this must not be called before Start has run.
+		overlay.SetActive (false);
 	}
 
 

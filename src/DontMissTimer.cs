@@ -17,7 +17,7 @@ public class DontMissTimer : MonoBehaviour
     bool level_failed = false;
     int y;
     bool unityplay = false;
-    GameObject s1;
+    GameObject overlay;
     bool pause;
     string ss;
     void Start()
@@ -36,8 +36,8 @@ public class DontMissTimer : MonoBehaviour
         // otherwise letdo stays true and no score is drawn.
         if (PlayerPrefs.GetInt("s2") == 1)
         {
-            s1 = GameObject.FindGameObjectWithTag("p1");
-            s1.SetActive(false);
+            overlay = GameObject.FindGameObjectWithTag("p1");
+            overlay.SetActive(false);
             letdo = false;
         }
         else

@@ -7,24 +7,24 @@ public class GoolKeeperLevelResistence : MonoBehaviour
 {
     public static string str = "waiting";
     public GUISkin skin;
-    int t;
-    string s1;
+    int level;
+    string resistance;
     string strv = "5";
     void Start()
     {
-        t = PlayerPrefs.GetInt("gklevel");
+        level = PlayerPrefs.GetInt("gklevel");
         // Levels 0 and 1 give Normal and 2 to 4 give Medium; anything else, including negative
         // values, falls through to full.
-        if (t >= 0 && t < 2)
+        if (level >= 0 && level < 2)
         {
-            s1 = "Goal Keeper Resistence is Normal";
+            resistance = "Goal Keeper Resistence is Normal";
         }
-        else if (t >= 2 && t <= 4)
+        else if (level >= 2 && level <= 4)
         {
-            s1 = "Goal Keeper Resistence is Medium";
+            resistance = "Goal Keeper Resistence is Medium";
         }
         else {
-            s1 = "Goal Keeper Resistence is full";
+            resistance = "Goal Keeper Resistence is full";
         }
     }
 
@@ -42,6 +42,6 @@ public class GoolKeeperLevelResistence : MonoBehaviour
         {
             enabled = false;
         }
-        GUI.Label(new Rect(Screen.width * .35f, Screen.height * .28f, Screen.width * .55f, Screen.height * .5f), s1, skin.customStyles[86]);
+        GUI.Label(new Rect(Screen.width * .35f, Screen.height * .28f, Screen.width * .55f, Screen.height * .5f), resistance, skin.customStyles[86]);
     }
 }

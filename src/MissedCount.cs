@@ -3,10 +3,10 @@ using UnityEngine.SceneManagement;
 public class MissedCount : MonoBehaviour
 {
 	public AudioClip clip_two;
-    public static AudioSource ss;
+    public static AudioSource audioSource;
     void Start()
     {
-        ss = GetComponent<AudioSource>();
+        audioSource = GetComponent<AudioSource>();
     }
 
     // Update is called once per frame
@@ -27,7 +27,7 @@ public class MissedCount : MonoBehaviour
         if (!Shoot.isgoal)
         {
             DontMissTimer.GameEnd = true;
-            ss.PlayOneShot(clip_two);
+            audioSource.PlayOneShot(clip_two);
         }
     }
 }

@@ -12,7 +12,7 @@ public class MyMenu : MonoBehaviour
 	bool ispress;
     public static int i = 1;
     public static bool playad = true;
-    GameObject s1,s2;
+    GameObject soundOffIcon,soundOnIcon;
     public static bool playbool;
     void Awake()
     {
@@ -28,8 +28,8 @@ public class MyMenu : MonoBehaviour
 		AudioListener.pause  = true;
 		PlayerPrefs.SetInt("SoundOn",0);
 		PlayerPrefs.SetInt("SoundOff",1);
-		s2.SetActive(false);
-		s1.SetActive(true);
+		soundOnIcon.SetActive(false);
+		soundOffIcon.SetActive(true);
 	}
 	/// <summary>
 	/// soundoff resumes audio and stores the "on" state.
@@ -39,8 +39,8 @@ public class MyMenu : MonoBehaviour
         AudioListener.pause = false;
         PlayerPrefs.SetInt("SoundOn",1);
 		PlayerPrefs.SetInt("SoundOff",0);
-        s2.SetActive(true);
-        s1.SetActive(false);
+        soundOnIcon.SetActive(true);
+        soundOffIcon.SetActive(false);
 	}
 	public void ad1()
 	{
@@ -88,16 +88,16 @@ public class MyMenu : MonoBehaviour
         StartCoroutine(ad());
         // The icons are found by tag and must be active at this point, or FindGameObjectWithTag
         // returns null.
-        s2 = GameObject.FindGameObjectWithTag("on");
-            s1 = GameObject.FindGameObjectWithTag("offf");
+        soundOnIcon = GameObject.FindGameObjectWithTag("on");
+            soundOffIcon = GameObject.FindGameObjectWithTag("offf");
         
         // The static i makes sound reset to on only the first time this menu loads; it survives
         // later loads of the menu, which show the icon of the saved state.
         if (i == 1)
         {
-			s1.SetActive(false);
+			soundOffIcon.SetActive(false);
 			Debug.Log("s1 is false");
-			s2.SetActive(true);
+			soundOnIcon.SetActive(true);
 			PlayerPrefs.SetInt("SoundOn",1);
 			PlayerPrefs.SetInt("SoundOff",0);
             AudioListener.pause = false;
@@ -105,8 +105,8 @@ public class MyMenu : MonoBehaviour
         }
         else
         {
-            s1.SetActive(PlayerPrefs.GetInt("SoundOff") == 1);
-            s2.SetActive(PlayerPrefs.GetInt("SoundOn") == 1);
+            soundOffIcon.SetActive(PlayerPrefs.GetInt("SoundOff") == 1);
+            soundOnIcon.SetActive(PlayerPrefs.GetInt("SoundOn") == 1);
         }
 
     }
