@@ -12,7 +12,7 @@ public class ArcadeMode : MonoBehaviour
 
 	private bool unityplay;
 
-	private float pers;
+	private float percent;
 
 	public static bool letdo = true;
 
@@ -93,8 +93,8 @@ public class ArcadeMode : MonoBehaviour
 
 			// Accuracy is computed once per round. For example, 7 goals from 10 shots gives "70%".
 			if (count < 1) {
-				pers = (float)Shoot.goolscored / MyShootCalculator.shootcount * 100;
-				ss = (int)pers + "%";
+				percent = (float)Shoot.goolscored / MyShootCalculator.shootcount * 100;
+				accuracy = (int)percent + "%";
 				count++;
 			}
 
@@ -109,8 +109,8 @@ public class ArcadeMode : MonoBehaviour
 
 	}
 
-	private int m; 
-	private string ss;
+	private int adsShown; 
+	private string accuracy;
 
 	void OnGUI ()
 	{
@@ -144,9 +144,9 @@ public class ArcadeMode : MonoBehaviour
 				string.Empty,
 				skin.customStyles [27]);
 
-			if (m < 1) {
+			if (adsShown < 1) {
 				AdsManager.Instance.ShowLevelComplete();
-				m++;
+				adsShown++;
 			}
 
 			GUI.Label (new Rect (Screen.width * 0.45f, Screen.height * 0.27f, Screen.width * 0.2f, Screen.height * 0.1f),
@@ -157,7 +157,7 @@ public class ArcadeMode : MonoBehaviour
 				skin.customStyles [15]);
 
 			GUI.Label (new Rect (Screen.width * 0.45f, Screen.height * 0.45f, Screen.width * 0.2f, Screen.height * 0.1f),
-				ss,
+				accuracy,
 				skin.customStyles [15]);
 			GUI.Label (new Rect (Screen.width * 0.45f, Screen.height * 0.55f, Screen.width * 0.2f, Screen.height * 0.1f),
 				string.Empty + yourscore,

@@ -19,7 +19,7 @@ public class DontMissTimer : MonoBehaviour
     bool unityplay = false;
     GameObject overlay;
     bool pause;
-    string ss;
+    string accuracy;
     void Start()
     {
 
@@ -51,9 +51,9 @@ public class DontMissTimer : MonoBehaviour
         GameEnd = false;
         yourscore = 0;
     }
-    int m = 0;
+    int adsShown = 0;
     int count;
-    float pers;
+    float percent;
     void Update()
     {
         if (Input.GetKeyDown(KeyCode.Escape))
@@ -69,11 +69,11 @@ public class DontMissTimer : MonoBehaviour
             {
                 // The goals are cast to float before dividing, so 7 goals from 10 shots gives
                 // 0.7, shown as "70%"; integer division would give 0.
-                pers = (float)Shoot.goolscored / MyShootCalculator.shootcount;
-                pers *= 100;
+                percent = (float)Shoot.goolscored / MyShootCalculator.shootcount;
+                percent *= 100;
                 // The cast truncates, so 2 goals from 3 shots shows "66%"; with zero shots the
                 // division gives NaN rather than an exception.
-                ss = (int)pers + "%";
+                accuracy = (int)percent + "%";
                 count++;
             }
 
@@ -110,16 +110,16 @@ public class DontMissTimer : MonoBehaviour
                     PlayerPrefs.SetInt("highDont", yourscore);
                 }
                 GUI.Box(new Rect(0, 0, Screen.width, Screen.height), string.Empty, skin.customStyles[4]);
-                // m lets the level-complete advert show once per round.
-                if (m < 1)
+                // adsShown lets the level-complete advert show once per round.
+                if (adsShown < 1)
                 {
                     AdsManager.Instance.ShowLevelComplete();
-                    m++;
+                    adsShown++;
                 }
                 GUI.Box(new Rect(Screen.width * .1f, Screen.height * .1f, Screen.width * .8f, Screen.height * .8f), string.Empty, skin.customStyles[27]);
                 GUI.Label(new Rect(Screen.width * .45f, Screen.height * .26f, Screen.width * .2f, Screen.height * .09f), string.Empty + MyShootCalculator.shootcount, skin.customStyles[15]);
                 GUI.Label(new Rect(Screen.width * .45f, Screen.height * .36f, Screen.width * .2f, Screen.height * .09f), string.Empty + Shoot.goolscored, skin.customStyles[15]);
-                GUI.Label(new Rect(Screen.width * .45f, Screen.height * .45f, Screen.width * .2f, Screen.height * .09f), ss, skin.customStyles[15]);
+                GUI.Label(new Rect(Screen.width * .45f, Screen.height * .45f, Screen.width * .2f, Screen.height * .09f), accuracy, skin.customStyles[15]);
                 GUI.Label(new Rect(Screen.width * .45f, Screen.height * .55f, Screen.width * .2f, Screen.height * .09f), string.Empty + yourscore, skin.customStyles[15]);
                 GUI.Label(new Rect(Screen.width * .45f, Screen.height * .65f, Screen.width * .2f, Screen.height * .09f), string.Empty + PlayerPrefs.GetInt("highDont"), skin.customStyles[15]);
 

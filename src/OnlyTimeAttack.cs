@@ -56,10 +56,10 @@ public class OnlyTimeAttack : MonoBehaviour
 	}
 	int count;
 
-	float pers;
+	float percent;
 	bool unityplay;
-	string ss;
-	int m;
+	string accuracy;
+	int adsShown;
 	// Update is called once per frame
 	void Update ()
 	{
@@ -91,9 +91,9 @@ public class OnlyTimeAttack : MonoBehaviour
 		// of dividing by zero. Example: 7 goals in 10 shots gives 70%.
 		if (GameEnd && count < 1)
 		{
-			pers=MyShootCalculator.shootcount > 0 ? (float)Shoot.goolscored/MyShootCalculator.shootcount*100 : 0f;
+			percent=MyShootCalculator.shootcount > 0 ? (float)Shoot.goolscored/MyShootCalculator.shootcount*100 : 0f;
 
-			ss=string.Format("{0}%",(int)pers);
+			accuracy=string.Format("{0}%",(int)percent);
 
 			count++;
 		}
@@ -136,8 +136,8 @@ public class OnlyTimeAttack : MonoBehaviour
 			GUI.Box (new Rect (0, 0, Screen.width, Screen.height), string.Empty, skin.customStyles [4]);
 
 
-			// m lets the level-complete ad show once per round.
-			if(m<1)
+			// adsShown lets the level-complete ad show once per round.
+			if(adsShown<1)
 			{
 				AdsManager.Instance.ShowLevelComplete();
 
@@ -145,7 +145,7 @@ public class OnlyTimeAttack : MonoBehaviour
 
 				
 
-				m++;
+				adsShown++;
 			}
 
 
@@ -153,7 +153,7 @@ public class OnlyTimeAttack : MonoBehaviour
 
 			GUI.Label (new Rect (Screen.width * 0.45f, Screen.height * 0.26f, Screen.width * 0.2f, Screen.height * 0.09f), string.Empty +MyShootCalculator.shootcount, skin.customStyles [15]);
 			GUI.Label (new Rect (Screen.width * 0.45f, Screen.height * 0.36f, Screen.width * 0.2f, Screen.height * 0.09f), string.Empty+Shoot.goolscored, skin.customStyles [15]);
-			GUI.Label (new Rect (Screen.width * 0.45f, Screen.height * 0.45f, Screen.width * 0.2f, Screen.height * 0.09f),ss, skin.customStyles [15]);
+			GUI.Label (new Rect (Screen.width * 0.45f, Screen.height * 0.45f, Screen.width * 0.2f, Screen.height * 0.09f),accuracy, skin.customStyles [15]);
 			GUI.Label (new Rect (Screen.width * 0.45f, Screen.height * 0.55f, Screen.width * 0.2f, Screen.height * 0.09f), string.Empty+yourscore, skin.customStyles [15]);
 			GUI.Label (new Rect (Screen.width * 0.45f, Screen.height * 0.65f, Screen.width * 0.2f, Screen.height * 0.09f), string.Empty+PlayerPrefs.GetInt("highTime"), skin.customStyles [15]);
 
