@@ -137,7 +137,7 @@ public class ArcadeMode : MonoBehaviour
 		// panel requires isEnd to be false.
 		if (isEnd) {
 			
-			MyGoalKeeprLevel.temp2 = 0;
+			MyGoalKeeprLevel.savedLevelUps = 0;
 			GUI.Box (new Rect (0, 0, Screen.width, Screen.height), string.Empty, skin.customStyles [4]);
 
 			GUI.Box (new Rect (Screen.width * 0.1f, Screen.height * 0.1f, Screen.width * 0.8f, Screen.height * 0.8f),
@@ -171,7 +171,7 @@ public class ArcadeMode : MonoBehaviour
 			if (GUI.Button (new Rect (Screen.width * 0.27f, Screen.height * 0.75f, Screen.width * 0.2f, Screen.height * 0.12f),
 				    string.Empty, skin.customStyles [29])) 
 			{
-				MyGoalKeeprLevel.temp2 = 0;
+				MyGoalKeeprLevel.savedLevelUps = 0;
 				letdo = false;
 				Application.LoadLevel (0);
 			}
@@ -182,7 +182,7 @@ public class ArcadeMode : MonoBehaviour
 				    string.Empty, skin.customStyles [30])) {
 
 
-				MyGoalKeeprLevel.temp2 = 0;
+				MyGoalKeeprLevel.savedLevelUps = 0;
 				letdo = false;
 				Shoot.playerchances = 10;
 				PlayerPrefs.SetInt ("ar", 1);

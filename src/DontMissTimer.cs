@@ -102,7 +102,7 @@ public class DontMissTimer : MonoBehaviour
         {
             if (!MyGoalKeeprLevel.missionSuccess)
             {
-                MyGoalKeeprLevel.temp2 = 0;
+                MyGoalKeeprLevel.savedLevelUps = 0;
                 // The best score "highDont" is only ever raised, and the check runs on every OnGUI
                 // call while the end screen shows.
                 if (PlayerPrefs.GetInt("highDont") < yourscore)
@@ -128,7 +128,7 @@ public class DontMissTimer : MonoBehaviour
                 // the other counters when the mode is loaded again.
                 if (GUI.Button(new Rect(Screen.width * .25f, Screen.height * .75f, Screen.width * .2f, Screen.height * .12f), string.Empty, skin.customStyles[29]))
                 {
-                    MyGoalKeeprLevel.temp2 = 0;
+                    MyGoalKeeprLevel.savedLevelUps = 0;
                     DontMissTimer.letdo = false;
                     GameEnd = false;
                     MyShootCalculator.shootcount = 0;
@@ -139,7 +139,7 @@ public class DontMissTimer : MonoBehaviour
                 if (GUI.Button(new Rect(Screen.width * .55f, Screen.height * .75f, Screen.width * .2f, Screen.height * .12f), string.Empty, skin.customStyles[30]))
                 {
                     DontMissTimer.letdo = false;
-                    MyGoalKeeprLevel.temp2 = 0;
+                    MyGoalKeeprLevel.savedLevelUps = 0;
                     GameEnd = false;
                     yourscore = 0;
                     Shoot.goolscored = 0;

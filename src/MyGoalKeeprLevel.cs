@@ -10,7 +10,7 @@ public class MyGoalKeeprLevel : MonoBehaviour
     public float timeLeft = 5f;
     float countFrom;
     int count;
-	public static int temp1,temp2 = 0;
+	public static int temp1,savedLevelUps = 0;
 	public GameObject s2;
     int time = 0;
     int countergame;
@@ -23,38 +23,38 @@ public class MyGoalKeeprLevel : MonoBehaviour
         time = (int)timeLeft;
         countFrom = timeLeft;
         // In this chain only the first test can ever pass, because any score above 5000 is also
-        // above 3000, so temp2 is 1 or stays as it was.
+        // above 3000, so savedLevelUps is 1 or stays as it was.
         if (SceneManager.GetActiveScene().name == "1.Shoot")
         {
             playerscore = PlayerPrefs.GetInt("PScore");
             if (playerscore > 3000)
             {
-                temp2 = 1;
+                savedLevelUps = 1;
             }
             else if (playerscore > 5000)
             {
-                temp2 = 2;
+                savedLevelUps = 2;
             }
             else if (playerscore > 7000)
             {
-                temp2 = 3;
+                savedLevelUps = 3;
             }
             else if (playerscore > 10000)
             {
-                temp2 = 4;
+                savedLevelUps = 4;
             }
             else if (playerscore > 14000)
             {
-                temp2 = 5;
+                savedLevelUps = 5;
             }
             else if (playerscore > 16000)
             {
-                temp2 = 6;
+                savedLevelUps = 6;
             }
         }
         else
         {
-            temp2 = 0;
+            savedLevelUps = 0;
         }
 		// The level-up banner s2 starts hidden, and missionSuccess is cleared so a previous unlock
 		// does not show again.
@@ -106,17 +106,17 @@ public class MyGoalKeeprLevel : MonoBehaviour
                 // CountDown and ShowLevelUp share one timer, restarted each time a flag is saved,
                 // so every level-up gets the full timeLeft.
                 CountDown();
-                temp2 = 0;
+                savedLevelUps = 0;
                 ShowLevelUp("g1");
             }
         }
         else if (playerscore >= 5000 && playerscore <= 7000)
         {
-            // Once the previous band's flag is saved, temp2 is reset so ShowLevelUp can save the
-            // flag for this band.
+            // Once the previous band's flag is saved, savedLevelUps is reset so ShowLevelUp can save
+            // the flag for this band.
             if (PlayerPrefs.GetInt("g1") == 1)
             {
-                temp2 = 0;
+                savedLevelUps = 0;
             }
             GoalKeeperLevel.share.setLevel(2);
             if (PlayerPrefs.GetInt("g2") != 1)
@@ -124,18 +124,18 @@ public class MyGoalKeeprLevel : MonoBehaviour
                 CountDown();
                 ShowLevelUp("g2");
             }
-            if (PlayerPrefs.GetInt("g2") == 1 && temp2 < 1)
+            if (PlayerPrefs.GetInt("g2") == 1 && savedLevelUps < 1)
             {
                 s2.SetActive(false);
-                temp2++;
+                savedLevelUps++;
             }
-            print(PlayerPrefs.GetInt("g2") + "second" + temp2);
+            print(PlayerPrefs.GetInt("g2") + "second" + savedLevelUps);
         }
         else if (playerscore >= 7000 && playerscore <= 10000)
         {
             if (PlayerPrefs.GetInt("g2") == 1)
             {
-                temp2 = 0;
+                savedLevelUps = 0;
             }
             GoalKeeperLevel.share.setLevel(3);
             if (PlayerPrefs.GetInt("g3") != 1)
@@ -148,7 +148,7 @@ public class MyGoalKeeprLevel : MonoBehaviour
         {
             if (PlayerPrefs.GetInt("g3") == 1)
             {
-                temp2 = 0;
+                savedLevelUps = 0;
             }
             GoalKeeperLevel.share.setLevel(4);
             if (PlayerPrefs.GetInt("g4") != 1)
@@ -161,7 +161,7 @@ public class MyGoalKeeprLevel : MonoBehaviour
         {
             if (PlayerPrefs.GetInt("g4") == 1)
             {
-                temp2 = 0;
+                savedLevelUps = 0;
             }
             GoalKeeperLevel.share.setLevel(5);
             if (PlayerPrefs.GetInt("g5") != 1)
@@ -174,7 +174,7 @@ public class MyGoalKeeprLevel : MonoBehaviour
         {
             if (PlayerPrefs.GetInt("g5") == 1)
             {
-                temp2 = 0;
+                savedLevelUps = 0;
             }
             if (PlayerPrefs.GetInt("g6") != 1)
             {
@@ -224,7 +224,7 @@ public class MyGoalKeeprLevel : MonoBehaviour
     }
     /// <summary>
     /// Keeps the banner up until the timer runs out, then saves the flag, hides it and restarts
-    /// the timer for the next level; temp2 caps this at one save until it is reset.
+    /// the timer for the next level; savedLevelUps caps this at one save until it is reset.
     /// </summary>
     void ShowLevelUp(string key)
     {
@@ -232,11 +232,11 @@ public class MyGoalKeeprLevel : MonoBehaviour
         {
             s2.SetActive(true);
         }
-        else if (temp2 < 1)
+        else if (savedLevelUps < 1)
         {
             PlayerPrefs.SetInt(key, 1);
             s2.SetActive(false);
-            temp2++;
+            savedLevelUps++;
             timeLeft = countFrom;
             time = (int)timeLeft;
         }

@@ -124,7 +124,7 @@ public class OnlyTimeAttack : MonoBehaviour
 		// repeats every call while GameEnd holds.
 		if (GameEnd) {
 
-			MyGoalKeeprLevel.temp2=0;
+			MyGoalKeeprLevel.savedLevelUps=0;
 
 
 			if(PlayerPrefs.GetInt("highTime")<yourscore)
@@ -160,7 +160,7 @@ public class OnlyTimeAttack : MonoBehaviour
 					
 
 			if (GUI.Button (new Rect (Screen.width * 0.5f, Screen.height * 0.75f, Screen.width * 0.2f, Screen.height * 0.12f), string.Empty, skin.customStyles [29])) {
-				MyGoalKeeprLevel.temp2=0;
+				MyGoalKeeprLevel.savedLevelUps=0;
 				MyShootCalculator.shootcount = 0;
 				
 				Application.LoadLevel (0);		
@@ -169,7 +169,7 @@ public class OnlyTimeAttack : MonoBehaviour
 
 			
 			if (GUI.Button (new Rect (Screen.width * 0.25f, Screen.height * 0.75f, Screen.width * 0.2f, Screen.height * 0.12f), string.Empty, skin.customStyles [30])) {
-				MyGoalKeeprLevel.temp2=0;
+				MyGoalKeeprLevel.savedLevelUps=0;
 				Shoot.goolscored = 0;
 				MyShootCalculator.shootcount = 0;
 				yourscore=0;
