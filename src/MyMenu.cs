@@ -10,7 +10,7 @@ public class MyMenu : MonoBehaviour
 	private Animator anim;
 	public RectTransform Panel2;
 	bool ispress;
-    public static int i = 1;
+    public static int visit = 1;
     public static bool playad = true;
     GameObject soundOffIcon,soundOnIcon;
     public static bool playbool;
@@ -91,9 +91,9 @@ public class MyMenu : MonoBehaviour
         soundOnIcon = GameObject.FindGameObjectWithTag("on");
             soundOffIcon = GameObject.FindGameObjectWithTag("offf");
         
-        // The static i makes sound reset to on only the first time this menu loads; it survives
-        // later loads of the menu, which show the icon of the saved state.
-        if (i == 1)
+        // The static visit makes sound reset to on only the first time this menu loads; it
+        // survives later loads of the menu, which show the icon of the saved state.
+        if (visit == 1)
         {
 			soundOffIcon.SetActive(false);
 			Debug.Log("s1 is false");
@@ -101,7 +101,7 @@ public class MyMenu : MonoBehaviour
 			PlayerPrefs.SetInt("SoundOn",1);
 			PlayerPrefs.SetInt("SoundOff",0);
             AudioListener.pause = false;
-            i = 2;
+            visit = 2;
         }
         else
         {

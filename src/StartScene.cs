@@ -7,19 +7,19 @@ public class StartScene : MonoBehaviour
 	/// Static, so the sound prefs are written only on the first load in a run; later visits to this
 	/// scene skip them.
 	/// </summary>
-	public static int i=1;
+	public static int visit=1;
 
 	private bool exit;
 
 	void Start ()
 	{
-		if(i==1)
+		if(visit==1)
 		{
 
 		PlayerPrefs.SetInt("SoundOn",1);
 		PlayerPrefs.SetInt("SoundOff",0);
 
-		i=2;
+		visit=2;
 		}
 		
 	}

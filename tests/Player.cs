@@ -19,7 +19,7 @@ static class Player
 		output = new StringWriter ();
 		Console.SetOut (output);
 		Host.Start ();
-		MyMenu.i = 1;
+		MyMenu.visit = 1;
 		foreach (string key in savedPrefs)
 		{
 			PlayerPrefs.SetInt (key, 1);
